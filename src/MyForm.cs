@@ -125,10 +125,16 @@ namespace ValvaNor.Controls
         {
           
            
-            // Subscribing to the static event keeps a reference to this form for as long as the
-            // subscription lasts.
+            // Subscribing to the static event keeps a reference to this form until Dispose
+            // unsubscribes it.
             CSkinManager.SkinChanged += new CSkinManager.SkinChangedEventHandler(this.currskin_ColorChanged);
 
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) CSkinManager.SkinChanged -= new CSkinManager.SkinChangedEventHandler(this.currskin_ColorChanged);
+            base.Dispose(disposing);
         }
     }
 

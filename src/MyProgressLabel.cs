@@ -126,6 +126,17 @@ namespace ValvaNor.Controls
             this.Invalidate(false);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _penborder.Dispose();
+                _backbrush.Dispose();
+                _fillbrush.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         public void ReSet()
         {
             this.Step = 0f;

@@ -74,6 +74,13 @@ namespace ValvaNor.Controls.Tests
                 Assert.Equal(Color.Maroon, first.BackColor);
                 Assert.Equal(Color.Maroon, second.BackColor);
                 Assert.Equal(Color.Yellow, label.ForeColor);
+
+                // A closed form is let go and no longer recoloured.
+                first.Close();
+                MyForm.CurrentSkin = Skin(Color.Olive, Color.Yellow);
+                CSkinManager.RaiseSkinChanged();
+                Assert.Equal(Color.Maroon, first.BackColor);
+                Assert.Equal(Color.Olive, second.BackColor);
             }
             finally
             {

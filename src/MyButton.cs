@@ -13,10 +13,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Button that takes its colours, flat style and border from the skin, with an optional
     /// readable fallback.

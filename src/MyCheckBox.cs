@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Checkbox whose colours come from the skin's check entries; it has no context menu of its own
     /// to recolour.

@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Combo box whose drop-down and text colours come from the skin.
     /// </summary>

@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// This is our own implementation of the base System.Windows.Forms.ContextMenuStrip class.  It has been coded to
     /// implement some additonal properties that make it easier to declare it's appearance in WinForms applications.

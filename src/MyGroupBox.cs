@@ -9,10 +9,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Group box whose background and caption colours come from the skin.
     /// </summary>

@@ -11,10 +11,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Label that can act as a banner or fall back when the skin colours clash.
     /// </summary>

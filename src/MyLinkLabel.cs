@@ -34,8 +34,6 @@ namespace ValvaNor.Controls
             }
 
         }
-        #region
-        #endregion
         public void ReadColors(CSkin currskin)
         {
             // A link drawn in the form's background colour would be invisible, so it gets system

@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// List box skinned with the skin's list box colours, separate from the list view colours.
     /// </summary>

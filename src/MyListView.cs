@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// List view that is skinned and double-buffered so it redraws without flicker.
     /// </summary>

@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Panel whose background alone comes from the skin; the text colour is inherited.
     /// </summary>

@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// System progress bar, visible only when the skin asks for the system progress visual.
     /// </summary>

@@ -11,10 +11,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Self-drawn progress bar built on a label, shown when the skin turns off the system progress
     /// visual.
@@ -35,10 +31,6 @@ namespace ValvaNor.Controls
         private SolidBrush _backbrush = new SolidBrush(SystemColors.Control);
 
         private SolidBrush _fillbrush = new SolidBrush(SystemColors.Highlight);
-
-        #region
-
-        #endregion
 
         public int Maximum
         {

@@ -10,10 +10,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Status strip skinned like the toolbar, but always with a fixed background colour.
     /// </summary>

@@ -9,10 +9,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Text box skinned with the skin's text box colours; any skinnable context menu is recoloured
     /// as well.

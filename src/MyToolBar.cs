@@ -11,10 +11,6 @@ using ObviTec;
 
 namespace ValvaNor.Controls
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// Toolbar that either keeps the system-drawn look or paints with the skin colours.
     /// </summary>

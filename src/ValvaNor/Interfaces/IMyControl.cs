@@ -8,10 +8,6 @@ using ObviTec;
 
 namespace ValvaNor.Interfaces
 {
-    #region
-
-    #endregion
-
     /// <summary>
     /// This is the Common Interface that is implemnted by all of our controls
     /// </summary>

@@ -109,7 +109,7 @@ namespace ValvaNor.Controls
         /// <summary>
         /// Handler for CSkinManager.SkinChanged; it always reads the static CurrentSkin.
         /// </summary>
-        private void currskin_ColorChanged()
+        private void CSkinManager_SkinChanged()
         {
             // when color have been changed , this event is fired
             // we must read new colors to keep consistence.
@@ -123,13 +123,13 @@ namespace ValvaNor.Controls
            
             // Subscribing to the static event keeps a reference to this form until Dispose
             // unsubscribes it.
-            CSkinManager.SkinChanged += new CSkinManager.SkinChangedEventHandler(this.currskin_ColorChanged);
+            CSkinManager.SkinChanged += new CSkinManager.SkinChangedEventHandler(this.CSkinManager_SkinChanged);
 
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) CSkinManager.SkinChanged -= new CSkinManager.SkinChangedEventHandler(this.currskin_ColorChanged);
+            if (disposing) CSkinManager.SkinChanged -= new CSkinManager.SkinChangedEventHandler(this.CSkinManager_SkinChanged);
             base.Dispose(disposing);
         }
     }

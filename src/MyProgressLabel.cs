@@ -96,7 +96,7 @@ namespace ValvaNor.Controls
             e.Graphics.FillRectangle(_backbrush, r);
             // Width is _value in pixels with no clamp, so values above the inner width are clipped
             // by the control.
-            e.Graphics.FillRectangle(_fillbrush, r2.X, r2.Y, _value, (float)(r.Height - 1));
+            e.Graphics.FillRectangle(_fillbrush, r2.X, r2.Y, _value, r.Height - 1);
             e.Graphics.DrawRectangle(_penborder, r);
         }
 
@@ -106,7 +106,7 @@ namespace ValvaNor.Controls
         /// </summary>
         public void SetStep()
         {
-            _step = (float)this.Width / (float)_maximum;
+            _step = (float)this.Width / _maximum;
         }
 
         /// <summary>
